@@ -1,4 +1,4 @@
-namespace LaserCarver.Language {
+namespace LaserCarver.Languages {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
