@@ -532,7 +532,7 @@ namespace LaserCarver
             if (_Image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format24bppRgb) 
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
-            BitmapData bmpData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            BitmapData bmpData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             IntPtr ptr = bmpData1.Scan0;
             int length = bmpData1.Stride * bmpData1.Height;
             byte[] rgbValues1 = new byte[length];
