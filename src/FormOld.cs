@@ -411,9 +411,10 @@ namespace LaserCarver
                 LaserImage imageTemp = new LaserImage(new Size(512, 512));               //要发送时需要转换为512的规格           
                 imageTemp.ToClear(Color.White);             //全白
                 imageTemp.ToPosition(BaseImage.Image, new Point(0, 0));                //将稿件定位到左上角
+                imageTemp.To1bppImage();                //8位转1bit
+                // Flipped after the 1bpp conversion: libgdiplus does not flip a 32bpp image drawn on.
                 // Rotate180FlipX gives the same result as a vertical flip (RotateNoneFlipY).
                 imageTemp.Image.RotateFlip(RotateFlipType.Rotate180FlipX);              //坐标系与雕刻机的方向问题，旋转180再翻转
-                imageTemp.To1bppImage();                //8位转1bit
 
                 dataTemp.Clear();
 
