@@ -1,5 +1,5 @@
+using System;
 using System.Drawing;
-using System.Linq;
 using Xunit;
 
 namespace LaserCarver.Tests
@@ -72,7 +72,7 @@ namespace LaserCarver.Tests
             image.To1bppImage();
 
             byte[] data = image.ToByte();
-            Assert.Equal(0xC3, data[System.BitConverter.ToInt32(data, 10)]);
+            Assert.Equal(0xC3, data[BitConverter.ToInt32(data, 10)]);
         }
     }
 }
