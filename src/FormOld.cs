@@ -164,6 +164,7 @@ namespace LaserCarver
                 return;
             }
             LaserImage temp = new LaserImage(image);
+            image.Dispose();
             // Fit the picture to the 490 canvas first. Both variants below are built from the same
             // grey copy.
             temp.ToEqualSmall(BaseImageWdith);
@@ -218,7 +219,9 @@ namespace LaserCarver
             if (checkBox_edit.Checked)
             {
                 // The text size in the chosen font decides the cursor bitmap size.
-                SizeF temp1 = this.CreateGraphics().MeasureString(textBox_edit.Text, fontDialog_Edit.Font);
+                Graphics graphics = this.CreateGraphics();
+                SizeF temp1 = graphics.MeasureString(textBox_edit.Text, fontDialog_Edit.Font);
+                graphics.Dispose();
                 CursorImage.Create(temp1.ToSize());
                 CursorImage.ToClear(Color.White);
                 CursorImage.DrawString(textBox_edit.Text, fontDialog_Edit.Font, new Point(0, 0));
@@ -727,7 +730,7 @@ namespace LaserCarver
                             // Y = 1*100+44 = 144.
                             temp.X = serialBuff[1] * 100 + serialBuff[2];               //得出位置
                             temp.Y = serialBuff[3] * 100 + serialBuff[4];
-                            pointBuff.Add(temp);                                        //加入点队列
+                            lock (pointBuff) pointBuff.Add(temp);                       //加入点队列
                             serialBuff.Clear();                                         //清除数据
                         }
                     }
@@ -805,7 +808,8 @@ namespace LaserCarver
                             }
                             catch
                             {
-                                return;
+                                serialPort_Laser.Close();
+                                continue;
                             }
                             // The 0x65 reply arrives through DataReceived, which sets serialState
                             // to 2. If it has not come within these 50 ms, the port is closed and
@@ -845,31 +849,34 @@ namespace LaserCarver
         }
         private void timer_draw_Tick(object sender, EventArgs e)
         {
-            if (pointBuff.Count > 0)                //数据
+            // DataReceived adds points on the serial port's thread, so the list is locked while drawn.
+            lock (pointBuff)
             {
-                int cnt = pointBuff.Count;            //获取当前数量记录
-                for (int count = 0; count < cnt; count++)
+                if (pointBuff.Count > 0)                //数据
                 {
-                    BaseImage.Image.SetPixel(pointBuff[count].X, pointBuff[count].Y, Color.Red);            //不断叠加
-                }
-                pictureBox_show.Image = BaseImage.Image;
-                // The labels show the oldest point in this batch, not the newest.
-                label_x.Text = "X:" + pointBuff[0].X.ToString();
-                label_y.Text = "Y:" + pointBuff[0].Y.ToString();
-                try
-                {
-                    // Removes four fifths of the points just drawn, rounded down. For 10 points, 8
-                    // go and 2 are redrawn next tick. Points added by the serial handler after cnt
-                    // was read are kept.
-                    pointBuff.RemoveRange(0, cnt * 4 / 5);                  //清除绘制了的数据
-                }
-                catch
-                {
-                }
-                // With a single point, 1*4/5 = 0 removes nothing, so the leftover is cleared here.
-                if (1 == pointBuff.Count)
-                {
-                    pointBuff.Clear();
+                    int cnt = pointBuff.Count;            //获取当前数量记录
+                    for (int count = 0; count < cnt; count++)
+                    {
+                        BaseImage.Image.SetPixel(pointBuff[count].X, pointBuff[count].Y, Color.Red);            //不断叠加
+                    }
+                    pictureBox_show.Image = BaseImage.Image;
+                    // The labels show the oldest point in this batch, not the newest.
+                    label_x.Text = "X:" + pointBuff[0].X.ToString();
+                    label_y.Text = "Y:" + pointBuff[0].Y.ToString();
+                    try
+                    {
+                        // Removes four fifths of the points just drawn, rounded down. For 10 points, 8
+                        // go and 2 are redrawn next tick.
+                        pointBuff.RemoveRange(0, cnt * 4 / 5);                  //清除绘制了的数据
+                    }
+                    catch
+                    {
+                    }
+                    // With a single point, 1*4/5 = 0 removes nothing, so the leftover is cleared here.
+                    if (1 == pointBuff.Count)
+                    {
+                        pointBuff.Clear();
+                    }
                 }
             }
             if (publicStr != "")
@@ -1039,7 +1046,11 @@ namespace LaserCarver
             SizeF temp = g.MeasureString(Language.Languages[languageIndex][3], font);
             //画上提示等待的英文字
             g.DrawString(Language.Languages[languageIndex][3], font, Brushes.Black, new PointF((imageResources.Width - temp.Width) / 2, (imageResources.Height - temp.Height) / 2));
+            g.Dispose();
+            font.Dispose();
+            Image oldImage = pictureBox_show.BackgroundImage;
             pictureBox_show.BackgroundImage = imageResources;
+            if (oldImage != null) oldImage.Dispose();
         }
 
         //----------------------------进程互斥

@@ -40,8 +40,8 @@ namespace LaserCarver
              //French 
             new string[]{ "Déconnecter",  "Connecté",  "de liaison",  "Photos traîné dans ce domaine",  "information",  "Coût du temps",  "Insérer un texte", 
                 "Polices",  "Insérer",  "La langue",  "Aperçu",  "Durée de combustion",  "début",  "temps libre",  "Réinitialiser",  "Envoyer l'image à la machine", 
-                "Méthode de positionnement",  "À l'origine",  "Vers le centre",  "contrôle de l'action",  "Contrôle du sport",  "Up",  "vers le bas", 
-            "à gauche",  "droite",  "Contrôle horaire",  "Avance rapide",  "Retour rapide",  "Refaire",  "Édition d'images",  "Recharger",  "Surcharge", 
+                "Méthode de positionnement",  "À l'origine",  "Vers le centre",  "Localisation du cadre",  "Contrôle du sport",  "Up",  "vers le bas", 
+            "à gauche",  "droite",  "Contrôle horaire",  "Avance rapide",  "Retour rapide",  "Refaire",  "Édition d'images",  "Effacer",  "Recharger", 
             "Étroit",  "Faire tourner",  "Sélectionnez une image"},
             
 
@@ -49,16 +49,16 @@ namespace LaserCarver
              //Italian 
             new string[]{ "Disconnect",  "Collegato",  "collegamento",  "Immagini trascinato in questa zona",  "informazioni",  "costo di tempo",  "Inserisci testo", 
                 "Caratteri",  "Inserire",  "Lingua",  "Anteprima",  "tempo di combustione",  "inizio",  "tempo scaduto",  "Reboot", 
-                "Inviare immagini alla macchina",  "metodo di Posizionamento",  "Per l'origine",  "Al centro",  "controllo azione",  "controllo dello sport", 
+                "Inviare immagini alla macchina",  "metodo di Posizionamento",  "Per l'origine",  "Al centro",  "Localizzazione del riquadro",  "controllo dello sport", 
                 "su",  "giù",  "sinistra",  "destra",  "controllo Schedule",  "Avanti veloce",  "Indietro veloce",  "Rifare",  "editing delle immagini", 
-                "ricaricare",  "Sovraccarico",  "Stretto",  "Ruotare",  "Selezionare un'immagine"},
+                "Cancellare",  "ricaricare",  "Stretto",  "Ruotare",  "Selezionare un'immagine"},
 
 
              //Deutsch 
             new string[]{ "Trennen",  "In Verbindung gebracht",  "Verbindungs",  "Ziehen Sie das Bild in diesen Bereich",  "Information",  "Zeit Kosten",  "Text einfügen", 
                 "Schriftarten",  "Einfügen",  "Sprache",  "Vorschau",  "Brenndauer",  "Start",  "Auszeit",  "Starten Sie neu",  "Senden Images", 
-                "Positionierverfahren",  "Zum Ursprung",  "Zum Zentrum",  "Aktionssteuerung",  "Sportsteuerung",  "oben",  "Unten",  "links",  "Recht", 
-                "Zeitsteuerung",  "Schneller Vorlauf",  "Schneller Rücklauf",  "Wiederholen",  "Bildbearbeitung",  "neu laden",  "Überlastung",  "Eng", "Drehen",
+                "Positionierverfahren",  "Zum Ursprung",  "Zum Zentrum",  "Rahmenortung",  "Sportsteuerung",  "oben",  "Unten",  "links",  "Recht", 
+                "Zeitsteuerung",  "Schneller Vorlauf",  "Schneller Rücklauf",  "Wiederholen",  "Bildbearbeitung",  "Löschen",  "neu laden",  "Eng", "Drehen",
                 "Wählen Sie ein Bild aus"} 
         };
 
