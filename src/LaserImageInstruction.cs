@@ -233,6 +233,7 @@ namespace LaserCarver
 
             Graphics g = Graphics.FromImage(_Image);
             g.Clear(color);
+            g.Dispose();
         }
 
         public void ToPixelFormat(System.Drawing.Imaging.PixelFormat Format)
@@ -272,6 +273,8 @@ namespace LaserCarver
             attr.SetColorMatrix(csMatrix);
             // Each channel becomes 0.299R+0.587G+0.114B, leaving the image gray but still 24bpp.
             graph.DrawImage(_Image, new Rectangle(0, 0, _Image.Width, _Image.Height), 0, 0, _Image.Width, _Image.Height, GraphicsUnit.Pixel, attr);
+            graph.Dispose();
+            attr.Dispose();
         }
 		
         public void ToBW()
@@ -281,12 +284,12 @@ namespace LaserCarver
             if (_Image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format8bppIndexed) 
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
-            BitmapData bitmapData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.WriteOnly, System.Drawing.Imaging
+            BitmapData bitmapData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.ReadWrite, System.Drawing.Imaging
 .PixelFormat.Format8bppIndexed);
 
             IntPtr ptr = bitmapData1.Scan0;
-            // Length includes stride padding, so the histogram also counts padding bytes at the
-            // end of each row.
+            // Length includes stride padding; the histogram skips the padding bytes at the end of
+            // each row.
             int length = bitmapData1.Stride * bitmapData1.Height;
             byte[] rgbValues1 = new byte[length];
             Marshal.Copy(ptr, rgbValues1, 0, length);
@@ -297,7 +300,7 @@ namespace LaserCarver
                 HistGram[Y] = 0;
 
             for (int Y = 0; Y < length; Y++)
-                HistGram[rgbValues1[Y]]++;
+                if (Y % bitmapData1.Stride < _Image.Width) HistGram[rgbValues1[Y]]++;
 
             byte thresholdValue = (byte)GetOSTUThreshold(HistGram);
             // Thresholds of 0 or 255 mean the histogram was degenerate; the pixels are left as
@@ -327,7 +330,7 @@ namespace LaserCarver
             if (_Image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format8bppIndexed) 
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
-            BitmapData bitmapData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            BitmapData bitmapData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
             IntPtr ptr = bitmapData1.Scan0;
             int length = bitmapData1.Stride * bitmapData1.Height;
@@ -349,13 +352,12 @@ namespace LaserCarver
             {
                 for (X = 0; X < _Image.Width; X++)
                 {
-                    // This first pass walks a running index without stride, so with row padding it
-                    // reads padding bytes rather than true row ends.
+                    // Indexed by stride like the second pass, so row padding is never read.
+                    Width = Y * bitmapData1.Stride + X;
                     if (rgbValues1[Width] < Min)
                         Min = rgbValues1[Width];
                     if (rgbValues1[Width] > Max)
                         Max = rgbValues1[Width];
-                    Width++;
                 }
             }
 
@@ -390,9 +392,8 @@ namespace LaserCarver
                         rgbValues1[Width] = 0;
                     }
 
-                    // Right-neighbour at a row end lands in padding or the next row's first pixel;
-                    // bound only checks the buffer end.
-                    if (Width + 1 < length)
+                    // A row's last pixel has no right-neighbour, so its error there is dropped.
+                    if (X + 1 < _Image.Width)
                     {
                         // Error is spread 3/8 right, 3/8 below and 2/8 below-right; integer
                         // division truncates toward zero, e.g. Err=-10 gives -3, -3 and -2. Each
@@ -417,7 +418,7 @@ namespace LaserCarver
                             rgbValues1[Width + bitmapData1.Stride] = (byte)temp;
                     }
 
-                    if (Width + bitmapData1.Stride + 1 < length)
+                    if ((X + 1 < _Image.Width) && (Width + bitmapData1.Stride + 1 < length))
                     {
                         temp = rgbValues1[Width + bitmapData1.Stride + 1] + Err * 2 / 8;
                         if (temp > 255)
@@ -444,10 +445,13 @@ namespace LaserCarver
             Create(size);
             // White fill so any area not covered by the drawn image stays white.
             ToClear(Color.White);
-            Graphics.FromImage(_Image).DrawImage(srcImage,
+            Graphics graph = Graphics.FromImage(_Image);
+            graph.DrawImage(srcImage,
                 new Rectangle(new Point(0, 0), size),
                 new Rectangle(new Point(0, 0), srcImage.Size),
                 GraphicsUnit.Pixel);
+            graph.Dispose();
+            srcImage.Dispose();
 
             // Drawing can yield 32bpp, so the result is forced back to 24bpp for the other
             // conversions.
@@ -478,7 +482,9 @@ namespace LaserCarver
         {
             if (_Image == null) return;
 
-            Graphics.FromImage(_Image).DrawImage(srcImage, position);
+            Graphics graph = Graphics.FromImage(_Image);
+            graph.DrawImage(srcImage, position);
+            graph.Dispose();
         }
 
         public void ToCenter(Bitmap srcImage)
@@ -495,7 +501,7 @@ namespace LaserCarver
             if (_Image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format8bppIndexed) 
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
-            BitmapData bmpData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+            BitmapData bmpData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
             IntPtr ptr = bmpData1.Scan0;
             int length = bmpData1.Stride * bmpData1.Height;
             byte[] rgbValues1 = new byte[length];
@@ -523,6 +529,7 @@ namespace LaserCarver
             img.UnlockBits(bmpData2);
 
             _Image = (Bitmap)img.Clone();
+            img.Dispose();
         }
 
         public void To8bppImage()
@@ -552,9 +559,9 @@ namespace LaserCarver
                 { 
                     location1 = i * bmpData1.Stride + j * 3;
                     location2 = i * bmpData2.Stride + j;
-                    // GDI+ stores 24bpp as B,G,R, so the 0.299 weight falls on blue here; the +0.5
+                    // GDI+ stores 24bpp as B,G,R, so blue takes 0.114 and red 0.299; the +0.5
                     // rounds to nearest.
-                    rgbValues2[location2] = (byte)(rgbValues1[location1] * 0.299 + rgbValues1[location1 + 1] * 0.587 + rgbValues1[location1 + 2] * 0.114 + 0.5);
+                    rgbValues2[location2] = (byte)(rgbValues1[location1] * 0.114 + rgbValues1[location1 + 1] * 0.587 + rgbValues1[location1 + 2] * 0.299 + 0.5);
                 }
             Marshal.Copy(rgbValues2, 0, ptr2, length2);
 
@@ -571,6 +578,7 @@ namespace LaserCarver
             img.Palette = bw256Palette;
 
             _Image = (Bitmap)img.Clone();
+            img.Dispose();
         }
 
         public void DrawString(string str, Font font, Point positon)
@@ -580,7 +588,9 @@ namespace LaserCarver
             if (_Image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format24bppRgb) 
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
-            Graphics.FromImage(_Image).DrawString(str, font, Brushes.Black, positon);
+            Graphics graph = Graphics.FromImage(_Image);
+            graph.DrawString(str, font, Brushes.Black, positon);
+            graph.Dispose();
         }
 
         public byte[] ToByte()
@@ -600,7 +610,7 @@ namespace LaserCarver
             if (_Image.PixelFormat != System.Drawing.Imaging.PixelFormat.Format8bppIndexed)
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
-            BitmapData bitmapData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.WriteOnly, System.Drawing.Imaging
+            BitmapData bitmapData1 = _Image.LockBits(new Rectangle(0, 0, _Image.Width, _Image.Height), ImageLockMode.ReadWrite, System.Drawing.Imaging
 .PixelFormat.Format8bppIndexed);
 
             IntPtr ptr = bitmapData1.Scan0;

@@ -62,6 +62,20 @@ namespace LaserCarver.Tests
         }
 
         [Fact]
+        public void To8bppImage_WeighsRedGreenAndBlueAsLuminance()
+        {
+            Bitmap picture = new Bitmap(3, 1);
+            picture.SetPixel(0, 0, Color.Red);
+            picture.SetPixel(1, 0, Color.Lime);
+            picture.SetPixel(2, 0, Color.Blue);
+            LaserImage image = new LaserImage(picture);
+            image.To8bppImage();
+
+            Bitmap result = new Bitmap(image.Image);
+            Assert.Equal(new byte[] { 76, 150, 29 }, new[] { result.GetPixel(0, 0).R, result.GetPixel(1, 0).R, result.GetPixel(2, 0).R });
+        }
+
+        [Fact]
         public void To1bppImage_SetsBitOnlyForWhite()
         {
             Bitmap picture = new Bitmap(8, 1);
