@@ -1048,9 +1048,8 @@ namespace LaserCarver
             g.DrawString(Language.Languages[languageIndex][3], font, Brushes.Black, new PointF((imageResources.Width - temp.Width) / 2, (imageResources.Height - temp.Height) / 2));
             g.Dispose();
             font.Dispose();
-            Image oldImage = pictureBox_show.BackgroundImage;
+            pictureBox_show.BackgroundImage.Dispose();                 //释放上一张背景
             pictureBox_show.BackgroundImage = imageResources;
-            if (oldImage != null) oldImage.Dispose();
         }
 
         //----------------------------进程互斥
