@@ -8,7 +8,7 @@ namespace LaserCarver
     public partial class FormOld : Form
     {
         //---------------------------------常量
-        private const int BaseImageWdith = 490;     //画布的宽
+        private const int BaseImageWidth = 490;     //画布的宽
         /// <summary>
         /// 490 fits inside both the 512 preview box and the 512 transfer image.
         /// </summary>
@@ -19,14 +19,14 @@ namespace LaserCarver
         /// <summary>
         /// Counted in timer_draw ticks of 50 ms.
         /// </summary>
-        private const int ErrFlame = 19;               //用于红色背景的帧数
-        private const int WarnFlame = 9;        //用于红色背景的帧数
+        private const int ErrFrames = 19;               //用于红色背景的帧数
+        private const int WarnFrames = 9;        //用于红色背景的帧数
 
         //---------------------------------公共变量
         public static Bitmap OriginImage = null;                //用于每次添加新图片时保存原始图片
         //---------------------------------局部变量
         private LaserImage CursorImage = new LaserImage();                  //用于将文字绘制到鼠标上
-        private LaserImage BaseImage = new LaserImage(new Size(BaseImageWdith, BaseImageHeight));               //用于存储图象的类
+        private LaserImage BaseImage = new LaserImage(new Size(BaseImageWidth, BaseImageHeight));               //用于存储图象的类
         /// <summary>
         /// Must name the language the controls currently show. The designer texts are Simplified
         /// Chinese, which is item 1 in initLanguage. changeLanguage finds each control's text in
@@ -148,7 +148,7 @@ namespace LaserCarver
             catch
             {
                 publicStr = "Error File Name!\r\nPlease Check!\r\n";
-                errTime = ErrFlame;
+                errTime = ErrFrames;
                 return;
             }
             Bitmap image;
@@ -160,14 +160,14 @@ namespace LaserCarver
             catch
             {
                 publicStr = "Error File Type!\r\nPlease Check!\r\n";
-                errTime = WarnFlame;
+                errTime = WarnFrames;
                 return;
             }
             LaserImage temp = new LaserImage(image);
             image.Dispose();
             // Fit the picture to the 490 canvas first. Both variants below are built from the same
             // grey copy.
-            temp.ToEqualSmall(BaseImageWdith);
+            temp.ToEqualSmall(BaseImageWidth);
             temp.ToGray();
             LaserImage temp1 = new LaserImage(temp.Image);
             temp1.ToBW();
@@ -184,7 +184,7 @@ namespace LaserCarver
             catch
             {
                 publicStr = "Unable to open choose form\r\n";
-                errTime = ErrFlame;
+                errTime = ErrFrames;
                 return;
             }
             // 2 picks the dithered image. Any other result, including closing the dialog, picks
@@ -208,7 +208,7 @@ namespace LaserCarver
             // the image has been sent.
             if (serialPort_Laser.IsOpen)
             {
-                drapdropButtonAction(true);
+                dragDropButtonAction(true);
             }
             //显示计数归零
             timeCnt = 0;
@@ -293,7 +293,7 @@ namespace LaserCarver
             Bitmap imageTemp = (Bitmap)BaseImage.Image.Clone();
             // Rebuilds the canvas at full size so later steps and the download still see a 490
             // square.
-            BaseImage.Create(new Size(BaseImageWdith, BaseImageHeight));
+            BaseImage.Create(new Size(BaseImageWidth, BaseImageHeight));
             BaseImage.ToClear(Color.White);
             BaseImage.ToCenter(imageTemp);
             pictureBox_show.Image = BaseImage.Image;
@@ -375,7 +375,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = "Disconnect Error\r\n";
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                 }
                 connectingButtonAction();
 
@@ -401,7 +401,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 //清除后回话提示请稍等
@@ -443,7 +443,7 @@ namespace LaserCarver
                     catch
                     {
                         publicStr = ErrDataTransmit;
-                        errTime = ErrFlame;
+                        errTime = ErrFrames;
                         return;
                     }
                 }
@@ -464,7 +464,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 checkBox_edit.Checked = false;
@@ -489,7 +489,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Paused\r\n";
@@ -509,7 +509,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Reboot\r\n";
@@ -530,7 +530,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "To Origin\r\n";
@@ -548,7 +548,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "To Center\r\n";
@@ -566,7 +566,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Box Locating\r\n";
@@ -585,7 +585,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Up\r\n";
@@ -604,7 +604,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Down\r\n";
@@ -622,7 +622,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Left\r\n";
@@ -640,7 +640,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Right\r\n";
@@ -659,7 +659,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Fast Backward\r\n";
@@ -677,7 +677,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Fast Forward\r\n";
@@ -695,7 +695,7 @@ namespace LaserCarver
                 catch
                 {
                     publicStr = ErrDataTransmit;
-                    errTime = ErrFlame;
+                    errTime = ErrFrames;
                     return;
                 }
                 textBox_information.Text += "Redo\r\n";
@@ -744,14 +744,14 @@ namespace LaserCarver
                     {
                         timer_time.Enabled = false;
                         publicStr = "Finished!\r\n";
-                        errTime = WarnFlame;
+                        errTime = WarnFrames;
                     }
                     else if ((0x78 == dataBuffTemp[cnt]) && (0 == serialBuff.Count))    //电源没有开启
                     {
                         if (powerState != 1)            //避免重复信息
                         {
                             publicStr = "No power detected, Please insert the power supply\r\n";
-                            errTime = ErrFlame;
+                            errTime = ErrFrames;
                             powerState = 1;
                         }
                     }
@@ -789,7 +789,7 @@ namespace LaserCarver
                     foreach (string name in getSerialPortNames)             //逐个串口尝试
                     {
                         // PortName can only be changed while the port is closed. Failed probes are
-                        // closed at 743 before the next name is tried.
+                        // closed below before the next name is tried.
                         serialPort_Laser.PortName = name;                   //改变端口号
                         try
                         {
@@ -885,8 +885,8 @@ namespace LaserCarver
                 publicStr = "";             //信息使用完毕
                 textBox_information.BackColor = Color.Red;             //闪红灯
             }
-            // Each 50 ms tick toggles the log background while errTime counts down. ErrFlame (19)
-            // flashes for about 0.95 s and WarnFlame (9) for about 0.45 s.
+            // Each 50 ms tick toggles the log background while errTime counts down. ErrFrames (19)
+            // flashes for about 0.95 s and WarnFrames (9) for about 0.45 s.
             if (errTime > 0)
             {
                 errTime--;
@@ -1001,7 +1001,7 @@ namespace LaserCarver
             button_redo.Enabled = true;
         }
         //---------拖动放置后关闭塞：下载按钮使能
-        private void drapdropButtonAction(bool enableDownload)
+        private void dragDropButtonAction(bool enableDownload)
         {
             button_start.Enabled = false;
             button_pause.Enabled = false;
