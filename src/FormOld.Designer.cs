@@ -55,10 +55,10 @@ namespace LaserCarver
             this.button_up = new System.Windows.Forms.Button();
             this.groupBox_process = new System.Windows.Forms.GroupBox();
             this.button_forward = new System.Windows.Forms.Button();
-            this.button_backwrad = new System.Windows.Forms.Button();
+            this.button_backward = new System.Windows.Forms.Button();
             this.button_redo = new System.Windows.Forms.Button();
             this.groupBox_imageedit = new System.Windows.Forms.GroupBox();
-            this.button_Route = new System.Windows.Forms.Button();
+            this.button_rotate = new System.Windows.Forms.Button();
             this.button_small = new System.Windows.Forms.Button();
             this.button_reload = new System.Windows.Forms.Button();
             this.button_clear = new System.Windows.Forms.Button();
@@ -366,7 +366,7 @@ namespace LaserCarver
             // groupBox_process
             // 
             this.groupBox_process.Controls.Add(this.button_forward);
-            this.groupBox_process.Controls.Add(this.button_backwrad);
+            this.groupBox_process.Controls.Add(this.button_backward);
             this.groupBox_process.Controls.Add(this.button_redo);
             this.groupBox_process.Location = new System.Drawing.Point(775, 396);
             this.groupBox_process.Margin = new System.Windows.Forms.Padding(2);
@@ -388,16 +388,16 @@ namespace LaserCarver
             this.button_forward.UseVisualStyleBackColor = true;
             this.button_forward.Click += new System.EventHandler(this.button_forward_Click);
             // 
-            // button_backwrad
+            // button_backward
             // 
-            this.button_backwrad.Location = new System.Drawing.Point(15, 25);
-            this.button_backwrad.Margin = new System.Windows.Forms.Padding(2);
-            this.button_backwrad.Name = "button_backwrad";
-            this.button_backwrad.Size = new System.Drawing.Size(60, 40);
-            this.button_backwrad.TabIndex = 5;
-            this.button_backwrad.Text = "快退";
-            this.button_backwrad.UseVisualStyleBackColor = true;
-            this.button_backwrad.Click += new System.EventHandler(this.button_backward_Click);
+            this.button_backward.Location = new System.Drawing.Point(15, 25);
+            this.button_backward.Margin = new System.Windows.Forms.Padding(2);
+            this.button_backward.Name = "button_backward";
+            this.button_backward.Size = new System.Drawing.Size(60, 40);
+            this.button_backward.TabIndex = 5;
+            this.button_backward.Text = "快退";
+            this.button_backward.UseVisualStyleBackColor = true;
+            this.button_backward.Click += new System.EventHandler(this.button_backward_Click);
             // 
             // button_redo
             // 
@@ -412,7 +412,7 @@ namespace LaserCarver
             // 
             // groupBox_imageedit
             // 
-            this.groupBox_imageedit.Controls.Add(this.button_Route);
+            this.groupBox_imageedit.Controls.Add(this.button_rotate);
             this.groupBox_imageedit.Controls.Add(this.button_small);
             this.groupBox_imageedit.Controls.Add(this.button_reload);
             this.groupBox_imageedit.Controls.Add(this.button_clear);
@@ -425,16 +425,16 @@ namespace LaserCarver
             this.groupBox_imageedit.TabStop = false;
             this.groupBox_imageedit.Text = "图像编辑";
             // 
-            // button_Route
+            // button_rotate
             // 
-            this.button_Route.Location = new System.Drawing.Point(117, 72);
-            this.button_Route.Margin = new System.Windows.Forms.Padding(2);
-            this.button_Route.Name = "button_Route";
-            this.button_Route.Size = new System.Drawing.Size(75, 50);
-            this.button_Route.TabIndex = 10;
-            this.button_Route.Text = "旋转";
-            this.button_Route.UseVisualStyleBackColor = true;
-            this.button_Route.Click += new System.EventHandler(this.button_Route_Click);
+            this.button_rotate.Location = new System.Drawing.Point(117, 72);
+            this.button_rotate.Margin = new System.Windows.Forms.Padding(2);
+            this.button_rotate.Name = "button_rotate";
+            this.button_rotate.Size = new System.Drawing.Size(75, 50);
+            this.button_rotate.TabIndex = 10;
+            this.button_rotate.Text = "旋转";
+            this.button_rotate.UseVisualStyleBackColor = true;
+            this.button_rotate.Click += new System.EventHandler(this.button_rotate_Click);
             // 
             // button_small
             // 
@@ -657,10 +657,10 @@ namespace LaserCarver
         private System.Windows.Forms.Button button_up;
         private System.Windows.Forms.GroupBox groupBox_process;
         private System.Windows.Forms.Button button_forward;
-        private System.Windows.Forms.Button button_backwrad;
+        private System.Windows.Forms.Button button_backward;
         private System.Windows.Forms.Button button_redo;
         private System.Windows.Forms.GroupBox groupBox_imageedit;
-        private System.Windows.Forms.Button button_Route;
+        private System.Windows.Forms.Button button_rotate;
         private System.Windows.Forms.Button button_small;
         private System.Windows.Forms.Button button_reload;
         private System.Windows.Forms.Button button_clear;

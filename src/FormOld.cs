@@ -300,7 +300,7 @@ namespace LaserCarver
 
             textBox_information.Text += "Shrink Image\r\n";
         }
-        private void button_Route_Click(object sender, EventArgs e)
+        private void button_rotate_Click(object sender, EventArgs e)
         {
             // The canvas is square, so rotating in place keeps its 490 size.
             BaseImage.Image.RotateFlip(RotateFlipType.Rotate90FlipNone);
@@ -979,7 +979,7 @@ namespace LaserCarver
             button_center.Enabled = false;
             button_locate.Enabled = false;
             button_forward.Enabled = false;
-            button_backwrad.Enabled = false;
+            button_backward.Enabled = false;
             button_redo.Enabled = false;
         }
         //---------连接好以后所有按钮恢复使能
@@ -997,7 +997,7 @@ namespace LaserCarver
             button_center.Enabled = true;
             button_locate.Enabled = true;
             button_forward.Enabled = true;
-            button_backwrad.Enabled = true;
+            button_backward.Enabled = true;
             button_redo.Enabled = true;
         }
         //---------拖动放置后关闭塞：下载按钮使能
@@ -1015,7 +1015,7 @@ namespace LaserCarver
             button_center.Enabled = false;
             button_locate.Enabled = false;
             button_forward.Enabled = false;
-            button_backwrad.Enabled = false;
+            button_backward.Enabled = false;
             button_redo.Enabled = false;
         }
         //---------发送图片以后恢复所有按钮使能
@@ -1033,7 +1033,7 @@ namespace LaserCarver
             button_center.Enabled = true;
             button_locate.Enabled = true;
             button_forward.Enabled = true;
-            button_backwrad.Enabled = true;
+            button_backward.Enabled = true;
             button_redo.Enabled = true;
         }
 
