@@ -163,20 +163,20 @@ namespace LaserCarver
                 errTime = WarnFrames;
                 return;
             }
-            LaserImage temp = new LaserImage(image);
+            LaserImage grayImage = new LaserImage(image);
             image.Dispose();
             // Fit the picture to the 490 canvas first. Both variants below are built from the same
             // grey copy.
-            temp.ToEqualSmall(BaseImageWidth);
-            temp.ToGray();
-            LaserImage temp1 = new LaserImage(temp.Image);
-            temp1.ToBW();
-            LaserImage temp2 = new LaserImage(temp.Image);
-            temp2.ToTremble();
+            grayImage.ToEqualSmall(BaseImageWidth);
+            grayImage.ToGray();
+            LaserImage bwImage = new LaserImage(grayImage.Image);
+            bwImage.ToBW();
+            LaserImage massImage = new LaserImage(grayImage.Image);
+            massImage.ToTremble();
 
             FormChoose frmCho = new FormChoose();
-            frmCho.bwImage = (Bitmap)temp1.Image.Clone();
-            frmCho.massImage = (Bitmap)temp2.Image.Clone();
+            frmCho.bwImage = (Bitmap)bwImage.Image.Clone();
+            frmCho.massImage = (Bitmap)massImage.Image.Clone();
             try
             {
                 frmCho.ShowDialog();
@@ -191,11 +191,11 @@ namespace LaserCarver
             // black-and-white.
             if (frmCho.ReturnResult == 2)
             {
-                OriginImage = (Bitmap)temp2.Image.Clone();
+                OriginImage = (Bitmap)massImage.Image.Clone();
             }
             else
             {
-                OriginImage = (Bitmap)temp1.Image.Clone();
+                OriginImage = (Bitmap)bwImage.Image.Clone();
             }
             BaseImage.ToClear(Color.White);
             BaseImage.ToCenter(OriginImage);
@@ -220,9 +220,9 @@ namespace LaserCarver
             {
                 // The text size in the chosen font decides the cursor bitmap size.
                 Graphics graphics = this.CreateGraphics();
-                SizeF temp1 = graphics.MeasureString(textBox_edit.Text, fontDialog_Edit.Font);
+                SizeF textSize = graphics.MeasureString(textBox_edit.Text, fontDialog_Edit.Font);
                 graphics.Dispose();
-                CursorImage.Create(temp1.ToSize());
+                CursorImage.Create(textSize.ToSize());
                 CursorImage.ToClear(Color.White);
                 CursorImage.DrawString(textBox_edit.Text, fontDialog_Edit.Font, new Point(0, 0));
                 CursorImage.ToBW();
@@ -238,11 +238,11 @@ namespace LaserCarver
         {
             if (checkBox_edit.Checked)
             {
-                Point temp1 = pictureBox_show.PointToClient(Control.MousePosition);
+                Point position = pictureBox_show.PointToClient(Control.MousePosition);
                 // Shifts by half the stamp size so the text is centred on the click point.
-                temp1.X = temp1.X - CursorImage.Image.Width / 2;
-                temp1.Y = temp1.Y - CursorImage.Image.Height / 2;
-                BaseImage.ToPosition(CursorImage.Image, temp1);
+                position.X = position.X - CursorImage.Image.Width / 2;
+                position.Y = position.Y - CursorImage.Image.Height / 2;
+                BaseImage.ToPosition(CursorImage.Image, position);
                 pictureBox_show.Image = BaseImage.Image;
                 // One stamp per check. The box must be checked again to place more text.
                 checkBox_edit.Checked = false;
@@ -724,13 +724,13 @@ namespace LaserCarver
                         serialBuff.Add(dataBuffTemp[cnt]);                              //不断加入数据
                         if (5 == serialBuff.Count)
                         {
-                            Point temp = new Point(0, 0);
+                            Point position = new Point(0, 0);
                             // Position frame: 0xFF, then X high, X low, Y high, Y low, each part
                             // in base 100. For example FF 02 0F 01 2C gives X = 2*100+15 = 215 and
                             // Y = 1*100+44 = 144.
-                            temp.X = serialBuff[1] * 100 + serialBuff[2];               //得出位置
-                            temp.Y = serialBuff[3] * 100 + serialBuff[4];
-                            lock (pointBuff) pointBuff.Add(temp);                       //加入点队列
+                            position.X = serialBuff[1] * 100 + serialBuff[2];               //得出位置
+                            position.Y = serialBuff[3] * 100 + serialBuff[4];
+                            lock (pointBuff) pointBuff.Add(position);                       //加入点队列
                             serialBuff.Clear();                                         //清除数据
                         }
                     }
@@ -781,12 +781,12 @@ namespace LaserCarver
             //---------状态1
             if ((serialState == 1) && !serialPort_Laser.IsOpen)             //如果状态为1并且串口没有打开
             {
-                List<string> getSerialPortNames = new List<string>();
-                getSerialPortNames.AddRange(System.IO.Ports.SerialPort.GetPortNames());                //获取可用串口名
+                List<string> portNames = new List<string>();
+                portNames.AddRange(System.IO.Ports.SerialPort.GetPortNames());                //获取可用串口名
 
-                if (getSerialPortNames.Count != 0)                          //如果串口名不为空则进行通信
+                if (portNames.Count != 0)                          //如果串口名不为空则进行通信
                 {
-                    foreach (string name in getSerialPortNames)             //逐个串口尝试
+                    foreach (string name in portNames)             //逐个串口尝试
                     {
                         // PortName can only be changed while the port is closed. Failed probes are
                         // closed below before the next name is tried.
@@ -928,8 +928,8 @@ namespace LaserCarver
         {
             // The order must match the rows of Language.Languages, since SelectedIndex is used as
             // the row index.
-            string[] a = new string[] { "English", "简体中文", "日本語", "Francais", "Italian", "Deutsch" };
-            comboBox_language.Items.AddRange(a);                //填充选择项
+            string[] languageNames = new string[] { "English", "简体中文", "日本語", "Francais", "Italian", "Deutsch" };
+            comboBox_language.Items.AddRange(languageNames);                //填充选择项
             // Setting SelectedIndex raises SelectedIndexChanged, which applies the language and
             // the preview background.
             comboBox_language.SelectedIndex = Properties.MyConfig.Default.languageIndex;
@@ -1043,9 +1043,9 @@ namespace LaserCarver
             Bitmap imageResources = new Bitmap(Properties.Resources.ruler);
             Graphics g = Graphics.FromImage(imageResources);
             Font font = new Font("Cambria", 20);
-            SizeF temp = g.MeasureString(Language.Languages[languageIndex][3], font);
+            SizeF hintSize = g.MeasureString(Language.Languages[languageIndex][3], font);
             //画上提示等待的英文字
-            g.DrawString(Language.Languages[languageIndex][3], font, Brushes.Black, new PointF((imageResources.Width - temp.Width) / 2, (imageResources.Height - temp.Height) / 2));
+            g.DrawString(Language.Languages[languageIndex][3], font, Brushes.Black, new PointF((imageResources.Width - hintSize.Width) / 2, (imageResources.Height - hintSize.Height) / 2));
             g.Dispose();
             font.Dispose();
             pictureBox_show.BackgroundImage.Dispose();                 //释放上一张背景
