@@ -336,28 +336,26 @@ namespace LaserCarver
             int length = bitmapData1.Stride * bitmapData1.Height;
             byte[] rgbValues1 = new byte[length];
             Marshal.Copy(ptr, rgbValues1, 0, length);
-            int Width = 0;
+            int index = 0;
             // Min and Max span the actual gray range and become the two output levels the error is
             // measured against.
             int Min = 255;
             int Max = 0;
             int Avg = 0;
-            Width = 0;
             int Err = 0;
             int temp;
 
             int X, Y;
-            Width = 0;
             for (Y = 0; Y < _Image.Height; Y++)
             {
                 for (X = 0; X < _Image.Width; X++)
                 {
                     // Indexed by stride like the second pass, so row padding is never read.
-                    Width = Y * bitmapData1.Stride + X;
-                    if (rgbValues1[Width] < Min)
-                        Min = rgbValues1[Width];
-                    if (rgbValues1[Width] > Max)
-                        Max = rgbValues1[Width];
+                    index = Y * bitmapData1.Stride + X;
+                    if (rgbValues1[index] < Min)
+                        Min = rgbValues1[index];
+                    if (rgbValues1[index] > Max)
+                        Max = rgbValues1[index];
                 }
             }
 
@@ -366,30 +364,29 @@ namespace LaserCarver
             Err = 0;
             temp = 0;
 
-            Width = 0;
             for (Y = 0; Y < _Image.Height; Y++)
             {
                 for (X = 0; X < _Image.Width; X++)
                 {
-                    Width = Y * bitmapData1.Stride + X;
+                    index = Y * bitmapData1.Stride + X;
                     // Near-white pixels above 230 become white with no error carried, so light
                     // backgrounds stay free of dither noise.
-                    if (rgbValues1[Width] > 230)
+                    if (rgbValues1[index] > 230)
                     {
                         Err = 0;
-                        rgbValues1[Width] = 255;
+                        rgbValues1[index] = 255;
                     }
-                    else if (rgbValues1[Width] > Avg)
+                    else if (rgbValues1[index] > Avg)
                     {
                         // Error is measured against Max/Min rather than 255/0, so an image
                         // spanning 50..200 diffuses relative to that range.
-                        Err = rgbValues1[Width] - Max;
-                        rgbValues1[Width] = 255;
+                        Err = rgbValues1[index] - Max;
+                        rgbValues1[index] = 255;
                     }
                     else
                     {
-                        Err = rgbValues1[Width] - Min;
-                        rgbValues1[Width] = 0;
+                        Err = rgbValues1[index] - Min;
+                        rgbValues1[index] = 0;
                     }
 
                     // A row's last pixel has no right-neighbour, so its error there is dropped.
@@ -398,35 +395,35 @@ namespace LaserCarver
                         // Error is spread 3/8 right, 3/8 below and 2/8 below-right; integer
                         // division truncates toward zero, e.g. Err=-10 gives -3, -3 and -2. Each
                         // neighbour is clamped to 0..255.
-                        temp = rgbValues1[Width + 1] + Err * 3 / 8;
+                        temp = rgbValues1[index + 1] + Err * 3 / 8;
                         if (temp > 255)
-                            rgbValues1[Width + 1] = 255;
+                            rgbValues1[index + 1] = 255;
                         else if (temp < 0)
-                            rgbValues1[Width + 1] = 0;
+                            rgbValues1[index + 1] = 0;
                         else
-                            rgbValues1[Width + 1] = (byte)temp;
+                            rgbValues1[index + 1] = (byte)temp;
                     }
 
-                    if (Width + bitmapData1.Stride < length)
+                    if (index + bitmapData1.Stride < length)
                     {
-                        temp = rgbValues1[Width + bitmapData1.Stride] + Err * 3 / 8;
+                        temp = rgbValues1[index + bitmapData1.Stride] + Err * 3 / 8;
                         if (temp > 255)
-                            rgbValues1[Width + bitmapData1.Stride] = 255;
+                            rgbValues1[index + bitmapData1.Stride] = 255;
                         else if (temp < 0)
-                            rgbValues1[Width + bitmapData1.Stride] = 0;
+                            rgbValues1[index + bitmapData1.Stride] = 0;
                         else
-                            rgbValues1[Width + bitmapData1.Stride] = (byte)temp;
+                            rgbValues1[index + bitmapData1.Stride] = (byte)temp;
                     }
 
-                    if ((X + 1 < _Image.Width) && (Width + bitmapData1.Stride + 1 < length))
+                    if ((X + 1 < _Image.Width) && (index + bitmapData1.Stride + 1 < length))
                     {
-                        temp = rgbValues1[Width + bitmapData1.Stride + 1] + Err * 2 / 8;
+                        temp = rgbValues1[index + bitmapData1.Stride + 1] + Err * 2 / 8;
                         if (temp > 255)
-                            rgbValues1[Width + bitmapData1.Stride + 1] = 255;
+                            rgbValues1[index + bitmapData1.Stride + 1] = 255;
                         else if (temp < 0)
-                            rgbValues1[Width + bitmapData1.Stride + 1] = 0;
+                            rgbValues1[index + bitmapData1.Stride + 1] = 0;
                         else
-                            rgbValues1[Width + bitmapData1.Stride + 1] = (byte)temp;
+                            rgbValues1[index + bitmapData1.Stride + 1] = (byte)temp;
                     }
 
                 }
@@ -581,7 +578,7 @@ namespace LaserCarver
             img.Dispose();
         }
 
-        public void DrawString(string str, Font font, Point positon)
+        public void DrawString(string str, Font font, Point position)
         {
             if (_Image == null) return;
 
@@ -589,7 +586,7 @@ namespace LaserCarver
                 ToPixelFormat(System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
             Graphics graph = Graphics.FromImage(_Image);
-            graph.DrawString(str, font, Brushes.Black, positon);
+            graph.DrawString(str, font, Brushes.Black, position);
             graph.Dispose();
         }
 
@@ -631,15 +628,15 @@ namespace LaserCarver
 
         private int GetOSTUThreshold(int[] HistGram)
         {
-            int Y, Iij;
+            int Y, LevelSum;
             int Sum, N, N1;
             int Sum1 = 0;
             int Min, Max;
             int Threshold = 0;
 
-            double Csq, B;
+            double MaxVariance, Variance;
             double W, Mean, Mean1;
-            double Histo;
+            double W1;
 
             Min = 0;
             // Min and Max are the first and last used levels; one or two used levels return
@@ -657,11 +654,11 @@ namespace LaserCarver
                 Sum += HistGram[Y];
             }
 
-            for (Y = Min, Iij = 0; Y <= Max; Y++)
+            for (Y = Min, LevelSum = 0; Y <= Max; Y++)
             {
-                Iij += HistGram[Y] * Y;
+                LevelSum += HistGram[Y] * Y;
             }
-            Csq = -1;
+            MaxVariance = -1;
             // Otsu's method: each split Y is scored by between-class variance and the best Y kept;
             // Y stops below Max so the upper class N is never empty.
             for (Y = Min, N1 = 0; Y < Max; Y++)
@@ -669,20 +666,20 @@ namespace LaserCarver
                 N1 += HistGram[Y];
                 N = Sum - N1;
 
-                // Histo and W are the fractions of pixels at or below Y and above Y.
-                Histo = (double)N1 / (double)Sum;
+                // W1 and W are the fractions of pixels at or below Y and above Y.
+                W1 = (double)N1 / (double)Sum;
                 W = (double)N / (double)Sum;
 
                 Sum1 += HistGram[Y] * Y;
                 Mean1 = (double)Sum1 / (double)N1;
-                Mean = (double)(Iij - Sum1) / (double)N;
+                Mean = (double)(LevelSum - Sum1) / (double)N;
 
-                B = Histo * W * (Mean1 - Mean) * (Mean1 - Mean);
+                Variance = W1 * W * (Mean1 - Mean) * (Mean1 - Mean);
 
                 // Strict comparison keeps the lowest Y on ties.
-                if (B > Csq)
+                if (Variance > MaxVariance)
                 {
-                    Csq = B;
+                    MaxVariance = Variance;
                     Threshold = Y;
                 }
             }
